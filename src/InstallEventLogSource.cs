@@ -66,9 +66,9 @@ namespace install_actions
         myEventLogInstaller.ParameterResourceFile   = message_dll;
         myEventLogInstaller.CategoryResourceFile    = message_dll;
 
-        // The child installer is called directly here, since it is never added to Installers on
-        // this path and the base Uninstall would not reach it.
-        myEventLogInstaller.Uninstall(stateServer);
+        // Add myEventLogInstaller to the Installers Collection.
+        Installers.Add(myEventLogInstaller);
+        base.Uninstall(stateServer);
         }
         #endregion
     }

@@ -49,7 +49,7 @@ namespace install_actions
 
 
         #region Uninstall
-        public override void Uninstall(IDictionary stateServer)
+        public override void Uninstall(IDictionary savedState)
     {   
         EventLogInstaller myEventLogInstaller = new EventLogInstaller();
         
@@ -68,7 +68,7 @@ namespace install_actions
 
         // Add myEventLogInstaller to the Installers Collection.
         Installers.Add(myEventLogInstaller);
-        base.Uninstall(stateServer);
+        base.Uninstall(savedState);
         }
         #endregion
     }
